@@ -9,6 +9,17 @@ using System.IO;
 
 namespace OutlookSMS
 {
+    public partial class ThisAddIn
+    {
+        private void ThisAddIn_Startup(object sender, System.EventArgs e)
+        {
+            // The CommonFiles forms call this add-in back through Program.platform.
+            main m = new main();
+            m.setAppObject(this.Application);
+            CommonFiles.Program.platform = m;
+        }
+    }
+
     public class main : CommonFiles.main
     {
         public Outlook.Application applicationObject;
@@ -309,7 +320,7 @@ namespace OutlookSMS
                 checked1 = OutlookSMS.Properties.Settings.Default.rememberme.ToString();
                 if (checked1.Equals("True"))
                 {
-                    CommonFiles.contacts c = new CommonFiles.contacts();
+                    contacts c = new contacts();
                     if (!isFormOpened(c.Text, true))
                     {
                         c.Show();
@@ -320,7 +331,7 @@ namespace OutlookSMS
                     checkedCode = validateRequest();
                     if (checkedCode.Equals("00"))
                     {
-                        CommonFiles.contacts c = new CommonFiles.contacts();
+                        contacts c = new contacts();
                         if (!isFormOpened(c.Text, true))
                         {
                             c.Show();

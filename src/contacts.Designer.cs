@@ -226,6 +226,7 @@ namespace OutlookSMS
             this.addToContactsToolStripMenuItem.Name = "addToContactsToolStripMenuItem";
             this.addToContactsToolStripMenuItem.Size = new System.Drawing.Size(160, 22);
             this.addToContactsToolStripMenuItem.Text = "Add to Contacts";
+            this.addToContactsToolStripMenuItem.Click += new System.EventHandler(this.btnAddress_Click);
             // 
             // deleteToolStripMenuItem
             // 
@@ -285,6 +286,7 @@ namespace OutlookSMS
             this.addToOutlookToolStripMenuItem.Name = "addToOutlookToolStripMenuItem";
             this.addToOutlookToolStripMenuItem.Size = new System.Drawing.Size(156, 22);
             this.addToOutlookToolStripMenuItem.Text = "Add to Outlook";
+            this.addToOutlookToolStripMenuItem.Click += new System.EventHandler(this.btnOutlook_Click);
             // 
             // deleteTool2smsContactsPage
             // 

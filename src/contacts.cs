@@ -11,6 +11,7 @@ using System.Net.Security;
 using System.Threading;
 using System.Reflection;
 using CommonFiles.ukSMS;
+using CommonFiles;
 using System.Linq;
 
 namespace OutlookSMS
