@@ -51,6 +51,10 @@ namespace OutlookHost
                     groups.Controls.Add(box);
                 }
                 window.Controls.Add(groups);
+                // Outlook's window is not one of the add-in's forms: the add-in can't hide it.
+                bool closing = false;
+                window.FormClosing += (sender, e) => closing = true;
+                window.VisibleChanged += (sender, e) => window.Visible |= !closing;
                 window.FormClosed += (sender, e) => addIn.OnShutdown();
                 windows.Add(window);
             }

@@ -66,10 +66,11 @@ namespace OutlookSMS.Tests
             return window;
         }
 
+        /// <summary>Saves the sample account's login as the login form does, and closes the send form it opens.</summary>
         protected static void SaveLogin(bool remember)
         {
             new main().loadResults("00", User, Password, remember);
-            CloseForms();
+            Open("jalnelia - Send SMS").Dispose();
         }
 
         /// <summary>The visible form with that caption, or null.</summary>
