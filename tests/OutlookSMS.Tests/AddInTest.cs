@@ -25,7 +25,11 @@ namespace OutlookSMS.Tests
             CloseForms();
             File.Copy("sample-store.xml", StorePath, true);
             Environment.SetEnvironmentVariable("OUTLOOK_STORE", StorePath);
-            AddInSettings.Reset();
+            foreach (SettingsProperty property in AddInSettings.Properties)
+            {
+                AddInSettings[property.Name] = property.PropertyType == typeof(bool) ? (object)false : "";
+            }
+            AddInSettings.Save();
             CommonFiles.Properties.Settings.Default.Reset();
             CommonFiles.SendMessage.userLoggedOut = false;
             TcpListener free = new TcpListener(IPAddress.Loopback, 0);
@@ -107,8 +111,8 @@ namespace OutlookSMS.Tests
         }
 
         /// <summary>
-        /// Runs the action; a message box that it shows is answered with the button, as a user would.
-        /// Returns the message box's text, or null when none was shown.
+        /// Runs the action; each message box that it shows is answered with the button, or with OK where
+        /// it has none, as a user would. Returns the last message box's text, or null when none was shown.
         /// </summary>
         protected static string Answer(string button, Action action)
         {
@@ -120,7 +124,8 @@ namespace OutlookSMS.Tests
                 if (box != null)
                 {
                     text = (string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box);
-                    box.Controls.OfType<Button>().Single(b => b.Text == button).PerformClick();
+                    Button[] buttons = box.Controls.OfType<Button>().ToArray();
+                    (buttons.FirstOrDefault(b => b.Text == button) ?? buttons.Single(b => b.Text == "OK")).PerformClick();
                 }
             };
             timer.Start();
