@@ -8,7 +8,6 @@ namespace OutlookSMS
         public ThisAddIn(Microsoft.Office.Tools.Outlook.Factory factory, Microsoft.Office.Interop.Outlook.Application application)
         {
             Globals.Factory = factory;
-            Globals.ThisAddIn = this;
             this.Application = application;
             this.Startup += new System.EventHandler(ThisAddIn_Startup);
         }
@@ -16,8 +15,6 @@ namespace OutlookSMS
 
     internal sealed partial class Globals
     {
-        internal static ThisAddIn ThisAddIn;
-
         internal static Microsoft.Office.Tools.Outlook.Factory Factory;
 
         internal static ThisRibbonCollection Ribbons
