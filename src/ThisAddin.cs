@@ -469,10 +469,11 @@ namespace OutlookSMS
             catch (Exception ex)
             {
                 ApplicationLogger.ErrorLog(Name, System.Reflection.MethodBase.GetCurrentMethod().Name, ex, username, false);
+                code = string.Empty;
             }
-            // Returns whatever the code field holds. The field is reset to empty only on logout or
-            // on a logout flagged through SendMessage. If the saved username is empty, Verify is
-            // skipped and the last result stays in place.
+            // Returns whatever the code field holds. The field is reset to empty on logout, on a
+            // logout flagged through SendMessage and when the check fails. If the saved username
+            // is empty, Verify is skipped and the last result stays in place.
             return code;
 
         }

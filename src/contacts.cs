@@ -37,14 +37,13 @@ namespace OutlookSMS
         #endregion
         public contacts()
         {
+            InitializeComponent();
             try
             {
 
                 // The stored password setting is encrypted and is decrypted once here. Every later
                 // service call uses the plain value.
                 password = CommonFiles.encryption.DecryptString(pass, "ENCRYPTION_KEY_PLACEHOLDER");
-                // InitializeComponent comes after decryption, inside the same try block.
-                InitializeComponent();
             }
             catch (Exception ex)
             {
@@ -196,7 +195,7 @@ namespace OutlookSMS
                         this.cboOutlook.Items.Add(indentedFolderName.Trim());
                         this.folderList.Add(folder);
                     }
-                    this.loadFolders(folder.Folders, level++);
+                    this.loadFolders(folder.Folders, level + 1);
                 }
             }
             catch (Exception ex)
@@ -247,7 +246,7 @@ namespace OutlookSMS
 
                         // Entries without a mobile number are left out, because only mobile
                         // numbers are useful for text messages.
-                        if (user != null && user.MobileTelephoneNumber != null) // Must have a mobile number
+                        if (user != null && !string.IsNullOrEmpty(user.MobileTelephoneNumber)) // Must have a mobile number
                         {
                             // When FirstName is null, the display name is used instead, so the
                             // first column is never null.
@@ -287,7 +286,7 @@ namespace OutlookSMS
                         {
                             user = (Outlook.ContactItem)item;
 
-                            if (user.MobileTelephoneNumber != null) //Must have a mobile number
+                            if (!string.IsNullOrEmpty(user.MobileTelephoneNumber)) //Must have a mobile number
                             {
 
                                 string userFirstName = user.FirstName == null
@@ -650,13 +649,12 @@ namespace OutlookSMS
                     }
 
                     this.getOutlookAddressBook();
-                    this.Cursor = Cursors.Default;
                 }
+                this.Cursor = Cursors.Default;
             }
             catch (Exception ex)
             {
-                // The cursor is also reset when the deletion fails, or when the user answers No to
-                // the question.
+                // The cursor is also reset when the deletion fails.
                 this.Cursor = Cursors.Default;
                 CommonFiles.ApplicationLogger.ErrorLog(this.Name, System.Reflection.MethodBase.GetCurrentMethod().Name, ex, username);
             }

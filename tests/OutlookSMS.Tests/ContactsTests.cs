@@ -55,6 +55,17 @@ namespace OutlookSMS.Tests
         }
 
         [Fact]
+        public void ARememberedPasswordThatDoesNotDecryptStillGivesAWorkingForm()
+        {
+            SaveLogin(true);
+            AddInSettings["password"] = "plain";
+            Form window = LoadAddIn();
+            Answer("OK", () => Click(window, "Contacts"));
+            contacts = Open("jalnelia - Manage Contacts");
+            Assert.Equal(new[] { "Ann Lee" }, Names(Outlook));
+        }
+
+        [Fact]
         public void AddToContactsUploadsTheSelectedEntriesOnceAndSkipsDuplicates()
         {
             OpenContacts();
