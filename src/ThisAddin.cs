@@ -75,7 +75,7 @@ namespace OutlookSMS
 
             // This reverses the encryption in loadResults with the same key. A value stored any
             // other way will not round-trip.
-            return CommonFiles.encryption.DecryptString(Properties.Settings.Default["password"].ToString(), "ENCRYPTION_KEY_PLACEHOLDER");;
+            return CommonFiles.encryption.DecryptString(Properties.Settings.Default["password"].ToString(), "ENCRYPTION_KEY_PLACEHOLDER");
         }
 
         public override string getRemember()
@@ -114,17 +114,17 @@ namespace OutlookSMS
         {
             try
             {
-                foreach (Form windowName in Application.OpenForms)
+                foreach (Form openForm in Application.OpenForms)
                 {
-                    if (windowName.Text == name)
+                    if (openForm.Text == name)
                     {
                         if (showForm)
                         {
                             // A hidden or minimised form is made visible and restored before it is
                             // raised, so closeAllWindows' Hide is undone here.
-                            windowName.Visible = true;
-                            windowName.WindowState = FormWindowState.Normal;
-                            windowName.BringToFront();
+                            openForm.Visible = true;
+                            openForm.WindowState = FormWindowState.Normal;
+                            openForm.BringToFront();
                         }
                         return true;
                     }
@@ -206,7 +206,7 @@ namespace OutlookSMS
     public partial class Ribbon1
     {
         string username = string.Empty, password = string.Empty, code = string.Empty;
-        string checked1 = string.Empty;
+        string rememberMe = string.Empty;
         string resultText = string.Empty;
         string checkedCode = string.Empty;
 
@@ -224,10 +224,10 @@ namespace OutlookSMS
                 // the form with stale settings.
                 isUserloggedOut();
                 CommonFiles.Properties.Settings.Default["project"] = "OutlookSMS";
-                checked1 = OutlookSMS.Properties.Settings.Default.rememberme.ToString();
+                rememberMe = OutlookSMS.Properties.Settings.Default.rememberme.ToString();
                 // rememberme is a bool, so ToString gives "True" or "False". A remembered login
                 // opens the form without calling the account service.
-                if (checked1.Equals("True"))
+                if (rememberMe.Equals("True"))
                 {
                     CommonFiles.sendForm s = new CommonFiles.sendForm();
                     if (!isFormOpened(s.Text, true))
@@ -250,15 +250,15 @@ namespace OutlookSMS
                     }
                     else
                     {
-                        CommonFiles.settings ftp = new CommonFiles.settings();
+                        CommonFiles.settings loginForm = new CommonFiles.settings();
                         System.Windows.Forms.MessageBox.Show("Please login to send sms", "jalnelia - Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        if (!isFormOpened(ftp.Text, true))
+                        if (!isFormOpened(loginForm.Text, true))
                         {
-                            ftp.Show();
+                            loginForm.Show();
                         }
                         // This runs whether a new settings form was shown or an existing one was
                         // brought forward, so the username field gets focus in both cases.
-                        ftp.setUsernamefocus();
+                        loginForm.setUsernamefocus();
                     }
                 }
 
@@ -274,8 +274,8 @@ namespace OutlookSMS
             try
             {
                 isUserloggedOut();
-                checked1 = OutlookSMS.Properties.Settings.Default.rememberme.ToString();
-                if (checked1.Equals("True"))
+                rememberMe = OutlookSMS.Properties.Settings.Default.rememberme.ToString();
+                if (rememberMe.Equals("True"))
                 {
                     CommonFiles.report r = new CommonFiles.report();
                     if (!isFormOpened(r.Text, true))
@@ -296,13 +296,13 @@ namespace OutlookSMS
                     }
                     else if (checkedCode != "00")
                     {
-                        CommonFiles.settings ftp = new CommonFiles.settings();
+                        CommonFiles.settings loginForm = new CommonFiles.settings();
                         System.Windows.Forms.MessageBox.Show("Please login to view reports", "jalnelia - Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        if (!isFormOpened(ftp.Text, true))
+                        if (!isFormOpened(loginForm.Text, true))
                         {
-                            ftp.Show();
+                            loginForm.Show();
                         }
-                        ftp.setUsernamefocus();
+                        loginForm.setUsernamefocus();
                     }
                 }
             }
@@ -317,8 +317,8 @@ namespace OutlookSMS
             try
             {
                 isUserloggedOut();
-                checked1 = OutlookSMS.Properties.Settings.Default.rememberme.ToString();
-                if (checked1.Equals("True"))
+                rememberMe = OutlookSMS.Properties.Settings.Default.rememberme.ToString();
+                if (rememberMe.Equals("True"))
                 {
                     contacts c = new contacts();
                     if (!isFormOpened(c.Text, true))
@@ -339,13 +339,13 @@ namespace OutlookSMS
                     }
                     else if (!checkedCode.Equals("00"))
                     {
-                        CommonFiles.settings ftp = new CommonFiles.settings();
+                        CommonFiles.settings loginForm = new CommonFiles.settings();
                         System.Windows.Forms.MessageBox.Show("Please login to view contacts", "jalnelia - Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        if (!isFormOpened(ftp.Text, true))
+                        if (!isFormOpened(loginForm.Text, true))
                         {
-                            ftp.Show();
+                            loginForm.Show();
                         }
-                        ftp.setUsernamefocus();
+                        loginForm.setUsernamefocus();
                     }
                 }
             }
@@ -361,12 +361,12 @@ namespace OutlookSMS
             {
                 // The Login button opens the settings form directly, without checking any stored
                 // login.
-                CommonFiles.settings ftp = new CommonFiles.settings();
-                if (!isFormOpened(ftp.Text, true))
+                CommonFiles.settings loginForm = new CommonFiles.settings();
+                if (!isFormOpened(loginForm.Text, true))
                 {
-                    ftp.Show();
+                    loginForm.Show();
                 }
-                ftp.setUsernamefocus();
+                loginForm.setUsernamefocus();
             }
             catch (Exception ex)
             {
@@ -424,8 +424,7 @@ namespace OutlookSMS
                 // position in OpenForms, and skipped forms still advance the counter. With three
                 // forms where the second matches formName, the keys are 1 and 3.
                 System.Collections.Generic.Dictionary<int, Form> formsCollection = new System.Collections.Generic.Dictionary<int, Form>();
-                FormCollection fs = Application.OpenForms;
-                int q = 1;
+                int position = 1;
                 foreach (Form f in Application.OpenForms)
                 {
                     // With the default empty formName, every form with a non-empty caption is
@@ -433,9 +432,9 @@ namespace OutlookSMS
                     // closed, so isFormOpened can bring them back.
                     if (formName != f.Text)
                     {
-                        formsCollection.Add(q, f);
+                        formsCollection.Add(position, f);
                     }
-                    q++;
+                    position++;
 
                 }
                 foreach (var item in formsCollection)
@@ -453,14 +452,13 @@ namespace OutlookSMS
         {
             try
             {
-                dynamic stuff = CommonFiles.Program.platform;
                 dynamic accountObj = new CommonFiles.ukAccount.Account();
                 username = OutlookSMS.Properties.Settings.Default.username.ToString();
                 if (!username.Equals(""))
                 {
                     // This must use the same key string as the encryption in main.loadResults, or
                     // the stored password will not decrypt.
-                    password = CommonFiles.encryption.DecryptString(OutlookSMS.Properties.Settings.Default.password.ToString(), "ENCRYPTION_KEY_PLACEHOLDER");;
+                    password = CommonFiles.encryption.DecryptString(OutlookSMS.Properties.Settings.Default.password.ToString(), "ENCRYPTION_KEY_PLACEHOLDER");
                     // Verify writes its outcome into resultText and code through the ref
                     // arguments. Those fields keep their values after this method returns.
                     accountObj.Verify(Username: username, Password: password, ResultText: ref resultText, Code: ref code);
@@ -483,15 +481,15 @@ namespace OutlookSMS
         {
             try
             {
-                foreach (Form windowName in Application.OpenForms)
+                foreach (Form openForm in Application.OpenForms)
                 {
-                    if (windowName.Text == name)
+                    if (openForm.Text == name)
                     {
                         if (showForm)
                         {
-                            windowName.Visible = true;
-                            windowName.WindowState = FormWindowState.Normal;
-                            windowName.BringToFront();
+                            openForm.Visible = true;
+                            openForm.WindowState = FormWindowState.Normal;
+                            openForm.BringToFront();
                         }
                         return true;
                     }
