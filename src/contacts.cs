@@ -28,7 +28,7 @@ namespace OutlookSMS
         public main m = new main();                                         // Instantiate the main addin class
         string xml = "";
         String username = Properties.Settings.Default["username"].ToString();
-        String pass = Properties.Settings.Default["password"].ToString();
+        String encryptedPassword = Properties.Settings.Default["password"].ToString();
         String password = "";
         string[][] contactList = new string[100][];
         string resultText = "";
@@ -43,7 +43,7 @@ namespace OutlookSMS
 
                 // The stored password setting is encrypted and is decrypted once here. Every later
                 // service call uses the plain value.
-                password = CommonFiles.encryption.DecryptString(pass, "ENCRYPTION_KEY_PLACEHOLDER");
+                password = CommonFiles.encryption.DecryptString(encryptedPassword, "ENCRYPTION_KEY_PLACEHOLDER");
             }
             catch (Exception ex)
             {
@@ -124,7 +124,7 @@ namespace OutlookSMS
         }
 
 
-        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void cboOutlook_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
             {
@@ -669,13 +669,13 @@ namespace OutlookSMS
                 this.Cursor = Cursors.WaitCursor;
                 // The IDs are copied before the confirmation dialog appears, so the selection can
                 // no longer affect which entries are deleted.
-                string[] myarr = new string[selectedItems.Count];
-                ListViewItem item1 = new ListViewItem();
+                string[] selectedPersonNumbers = new string[selectedItems.Count];
+                ListViewItem selectedItem = new ListViewItem();
 
                 for (int i = 0; i < selectedItems.Count; i++)
                 {
-                    item1 = selectedItems[i];
-                    myarr[i] = item1.SubItems[4].Text;
+                    selectedItem = selectedItems[i];
+                    selectedPersonNumbers[i] = selectedItem.SubItems[4].Text;
                 }
 
                 if ((MessageBox.Show("Are you sure you want to delete " + selectedItems.Count.ToString() + " entr" + (selectedItems.Count == 1 ? "y" : "ies") + " from your remote address book?",
@@ -684,12 +684,12 @@ namespace OutlookSMS
                     #region delete from remote address book
 
                     CommonFiles.ukContact.Contact c = new CommonFiles.ukContact.Contact();
-                    for (int i = 0; i < myarr.Length; i++)
+                    for (int i = 0; i < selectedPersonNumbers.Length; i++)
                     {
                         // Each ID is sent in its own one-element array, so the service is called
                         // once per selected contact.
-                        string[] mobileNumber = new List<string>() { myarr[i].ToString() }.ToArray();
-                        c.Delete(username, password, mobileNumber, ref resultText, ref code);
+                        string[] personNumbers = new List<string>() { selectedPersonNumbers[i] }.ToArray();
+                        c.Delete(username, password, personNumbers, ref resultText, ref code);
                     }
                     #endregion
 
